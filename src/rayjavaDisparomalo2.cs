@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class rayjavaDisparomalo2 : MonoBehaviour {
+
+	public GameObject newObject;
+	
+	public GameObject target2;
+	
+	public AudioClip clip;
+
+	public int layerMask;
+	
+	public object scriptEnemigo;
+
+	public rayjavaDisparomalo2()
+	{
+		// 256 equals 1 << 8, layer 8 as a bit mask.
+		this.layerMask=256;
+	}
+
+	public virtual void Main () {
+	}
+}
