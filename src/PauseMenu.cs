@@ -58,7 +58,7 @@ public virtual void OnGUI ()
 	        print ("Restart");
 	        // timeScale is reset after the load call because a scene loaded while timeScale is 0
 	        // would otherwise start frozen.
-	        Application.LoadLevel("SomeLevelHere");
+	        Application.LoadLevel(Application.loadedLevel);
 	        Time.timeScale = 1;
 	        isPaused = false;
 	    }

@@ -9,8 +9,7 @@ public class rayjava : MonoBehaviour {
 
 	public rayjava()
 	{
-		// 256 is 1 << 8, meant to select layer 8. Passed as the third argument it becomes the
-		// maxDistance overload, not a layer mask.
+		// 256 is 1 << 8, selecting layer 8 as a bit mask.
 		this.layerMask=256;
 	}
 	public virtual void Update () {
@@ -24,7 +23,7 @@ public class rayjava : MonoBehaviour {
 				
 				RaycastHit hit = new RaycastHit();
 				
-				if( Physics.Raycast( r, out hit, layerMask ) )
+				if( Physics.Raycast( r, out hit, Mathf.Infinity, layerMask ) )
 				{
 					// A spawned object marks every hit point; only objects tagged Finish are
 					// destroyed.

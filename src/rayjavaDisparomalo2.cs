@@ -19,6 +19,29 @@ public class rayjavaDisparomalo2 : MonoBehaviour {
 		this.layerMask=256;
 	}
 
+	public virtual void Update () {
+		// Each touch that begins plays the shot and shoots.
+		foreach( Touch t in Input.touches )
+		{
+			if( t.phase == TouchPhase.Began )
+			{
+				AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
+				
+				Ray r = Camera.main.ScreenPointToRay( ( Vector3 ) t.position );
+				
+				RaycastHit hit = new RaycastHit();
+				
+				if( Physics.Raycast( r, out hit, Mathf.Infinity, layerMask ) )
+				{
+					Instantiate( newObject, hit.point, transform.rotation );
+					
+					if( hit.transform.tag == "Finish" )
+						Destroy( hit.transform.gameObject );
+				}
+			}
+		}//foreach
+	}//void Update
+
 	public virtual void Main () {
 	}
 }
