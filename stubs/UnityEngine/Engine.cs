@@ -43,6 +43,7 @@ namespace UnityEngine {
 				c.started = true;
 				Send(c, "Start");
 			}
+			// A scene starts at the beginning of its first frame; the frame's scaled time passes after Start.
 			clock += seconds * Time.timeScale;
 			foreach (var c in live.Where(c => c.started && Enabled(c)))
 				Send(c, "Update");
