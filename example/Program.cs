@@ -44,8 +44,7 @@ public static class Program {
 			case "object":
 				last = objects[w[1]] = new GameObject(w[1]);
 				foreach (var name in w.Skip(2))
-					Inspect(last.AddComponent(typeof(portada).Assembly.GetType(name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name)
-						?? throw new Exception("no component " + name)));
+					Inspect(last.AddComponent(ComponentType(name)));
 				break;
 			case "tag":
 				last.tag = w[1];
@@ -58,7 +57,7 @@ public static class Program {
 				break;
 			case "set":
 				var names = w[1].Split('.');
-				var component = last.GetComponent(typeof(portada).Assembly.GetType(names[0]) ?? throw new Exception("no component " + names[0]))
+				var component = last.GetComponent(ComponentType(names[0]))
 					?? throw new Exception(last.name + " has no " + names[0]);
 				var field = component.GetType().GetField(names[1]) ?? throw new Exception(names[0] + " has no field " + names[1]);
 				field.SetValue(component, field.FieldType == typeof(GameObject)
@@ -96,6 +95,10 @@ public static class Program {
 			}
 		}
 	}
+
+	// One of the game's scripts, or a component of the stand-in.
+	static Type ComponentType(string name) => typeof(portada).Assembly.GetType(name) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + name)
+		?? throw new Exception("no component " + name);
 
 	static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 }
