@@ -41,19 +41,19 @@ public virtual void OnGUI ()
    GUI.skin = guiSkin;
 
    // Uniform scale from screen height only, so on a 600-pixel-high screen everything is drawn at
-   // half size. Button x positions still use Screen.width unscaled.
+   // half size. Button x positions put the screen's middle back into the authored layout.
    GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, (new Vector3(Screen.height/ nativeVerticalResolution, Screen.height / nativeVerticalResolution, 1)));
 
    if (isPaused)
  	{
-	    if (GUI.Button (new Rect ((Screen.width /2),480,140,70), ".", "button2" )) 
+	    if (GUI.Button (new Rect ((Screen.width /2 * nativeVerticalResolution / Screen.height),480,140,70), ".", "button2" )) 
 	    {
 	        print ("Quit!");
 	        
 	        Application.Quit ();
 	    }
 	    
-	    if (GUI.Button (new Rect ((Screen.width /2),560,140,70), "." , "button2")) 
+	    if (GUI.Button (new Rect ((Screen.width /2 * nativeVerticalResolution / Screen.height),560,140,70), "." , "button2")) 
 	    {
 	        print ("Restart");
 	        // timeScale is reset after the load call because a scene loaded while timeScale is 0
@@ -63,7 +63,7 @@ public virtual void OnGUI ()
 	        isPaused = false;
 	    }
 	    
-	    if (GUI.Button (new Rect ((Screen.width /2),640,140,70), ".", "button2")) 
+	    if (GUI.Button (new Rect ((Screen.width /2 * nativeVerticalResolution / Screen.height),640,140,70), ".", "button2")) 
 	    {
 	        print("Continue");
 	        Time.timeScale = 1;

@@ -15,6 +15,7 @@ public class contadorvidas : MonoBehaviour {
 	public GUIStyle guiSkin3;
 	public AudioClip clip;
 	public AudioClip clip2;
+	public bool isGameOver = false;
 
 	/// <summary>
 	/// Resets timeScale because a previous game-over leaves it at 0.
@@ -32,11 +33,13 @@ public class contadorvidas : MonoBehaviour {
 	
 	public virtual void OnGUI () {
 		
-		// OnGUI can run several times per frame, so while lives are at or below zero the sound
-		// plays on each call.
+		// OnGUI can run several times per frame, so once lives are at or below zero the sound
+		// plays on the first call only.
 		if (toques<=0)
 		{
-			AudioSource.PlayClipAtPoint(clip2, new Vector3(5, 1, 2));
+			if (!isGameOver)
+				AudioSource.PlayClipAtPoint(clip2, new Vector3(5, 1, 2));
+			isGameOver = true;
 			(((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo)))).enabled = false;
 			(((pause)target.GetComponent(typeof(pause)))).enabled= false;
 			Time.timeScale = 0;

@@ -86,10 +86,10 @@ public class Jobs {
 		Play("level 2", "object Jugador rayjavaDisparo pause", "object Vidas contadorvidas", "set contadorvidas.target Jugador",
 			"object Malo Enemigo", "set Enemigo.segundos 1", "wait 0.5");
 		Assert.Equal((5f, 1f), (contadorvidas.toques, Time.timeScale));
-		Play("wait 5");
+		Assert.Contains("play clip2", Play("wait 5"));
 		Assert.Equal((0f, 0f), (contadorvidas.toques, Time.timeScale));
-		Assert.Equal(new[] { "play clip2", "box guiSkin", "play clip2", "box guiSkin" }, Play("touch 100 100", "click 50 40"));
-		Assert.Equal(new[] { "play clip2", "box guiSkin", "play clip", "level " + level }, Play($"click 300 {y}"));
+		Assert.Equal(new[] { "box guiSkin", "box guiSkin" }, Play("touch 100 100", "click 50 40"));
+		Assert.Equal(new[] { "box guiSkin", "play clip", "level " + level }, Play($"click 300 {y}"));
 		Assert.Equal(1, Time.timeScale);
 	}
 
@@ -140,12 +140,12 @@ public class Jobs {
 		Assert.Equal(new[] { "Paused" }, Play("key escape"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Empty(Play("click 450 520"));
-		Assert.Equal(new[] { "Continue" }, Play("click 230 340"));
+		Assert.Equal(new[] { "Continue" }, Play("click 430 340"));
 		Assert.Equal(1, Time.timeScale);
-		Assert.Empty(Play("click 230 340"));
-		Assert.Equal(new[] { "Paused", "Restart", "level 4" }, Play("key escape", "click 230 300"));
+		Assert.Empty(Play("click 430 340"));
+		Assert.Equal(new[] { "Paused", "Restart", "level 4" }, Play("key escape", "click 430 300"));
 		Assert.Equal(1, Time.timeScale);
-		Assert.Equal(new[] { "Paused", "Quit!", "quit", "Unpaused" }, Play("object Menu PauseMenu", "key escape", "click 230 250", "key escape"));
+		Assert.Equal(new[] { "Paused", "Quit!", "quit", "Unpaused" }, Play("object Menu PauseMenu", "key escape", "click 430 250", "key escape"));
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(new[] { "play clip", "level 0" }, Play("object Aviso comingsoon", "click 500 400"));
 	}
