@@ -19,7 +19,7 @@ public class rayjava : MonoBehaviour {
 			if( t.phase == TouchPhase.Began )
 			{
 					
-				Ray r = Camera.main.ScreenPointToRay( ( Vector3 ) t.position );
+				Ray r = Camera.main.ScreenPointToRay( t.position );
 				
 				RaycastHit hit = new RaycastHit();
 				

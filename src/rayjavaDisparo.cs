@@ -33,7 +33,7 @@ public class rayjavaDisparo : MonoBehaviour {
 					disparo--;
 					AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
 					
-					Ray r = Camera.main.ScreenPointToRay( ( Vector3 ) t.position );
+					Ray r = Camera.main.ScreenPointToRay( t.position );
 				
 					RaycastHit hit = new RaycastHit();
 				

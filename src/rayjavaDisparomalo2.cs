@@ -27,7 +27,7 @@ public class rayjavaDisparomalo2 : MonoBehaviour {
 			{
 				AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
 				
-				Ray r = Camera.main.ScreenPointToRay( ( Vector3 ) t.position );
+				Ray r = Camera.main.ScreenPointToRay( t.position );
 				
 				RaycastHit hit = new RaycastHit();
 				
