@@ -40,8 +40,8 @@ public class contadorvidas : MonoBehaviour {
 			if (!isGameOver)
 				AudioSource.PlayClipAtPoint(clip2, new Vector3(5, 1, 2));
 			isGameOver = true;
-			(((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo)))).enabled = false;
-			(((pause)target.GetComponent(typeof(pause)))).enabled= false;
+			((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo))).enabled = false;
+			((pause)target.GetComponent(typeof(pause))).enabled= false;
 			Time.timeScale = 0;
 			
 			
@@ -52,16 +52,16 @@ public class contadorvidas : MonoBehaviour {
 			// timeScale and both components are restored before loading, since a static timeScale
 			// of 0 would carry into the reloaded scene.
 			Time.timeScale = 1;
-			(((pause)target.GetComponent(typeof(pause)))).enabled= true;
-			(((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+			((pause)target.GetComponent(typeof(pause))).enabled= true;
+			((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo))).enabled = true;
 			Application.LoadLevel(Application.loadedLevel);
 		}
 		
 		if (GUI.Button (new Rect (200,340,320,80), ".", guiSkin3)) 
 	    {
 			Time.timeScale = 1;
-			(((pause)target.GetComponent(typeof(pause)))).enabled= true;
-			(((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+			((pause)target.GetComponent(typeof(pause))).enabled= true;
+			((rayjavaDisparo)target.GetComponent(typeof(rayjavaDisparo))).enabled = true;
 			AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
 			
 			Application.LoadLevel(0);

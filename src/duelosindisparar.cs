@@ -11,11 +11,11 @@ public class duelosindisparar : MonoBehaviour {
 	public virtual IEnumerator Start () {
 		yield return new WaitForSeconds( 3 );
 		
-		(((rayjavaDisparomalo1) GetComponent(typeof(rayjavaDisparomalo1)))).enabled = true;
+		((rayjavaDisparomalo1) GetComponent(typeof(rayjavaDisparomalo1))).enabled = true;
 	}
 
 	public virtual void Main () {
 		
-		(((rayjavaDisparomalo1) GetComponent(typeof(rayjavaDisparomalo1)))).enabled = false;
+		((rayjavaDisparomalo1) GetComponent(typeof(rayjavaDisparomalo1))).enabled = false;
 	}
 }

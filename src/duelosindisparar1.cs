@@ -12,11 +12,11 @@ public class duelosindisparar1 : MonoBehaviour {
 	public virtual IEnumerator Start () {
 		yield return new WaitForSeconds( 3 );
 		
-		(((rayjavaDisparomalo2) GetComponent(typeof(rayjavaDisparomalo2)))).enabled = true;
+		((rayjavaDisparomalo2) GetComponent(typeof(rayjavaDisparomalo2))).enabled = true;
 	}
 
 	public virtual void Main () {
 		
-		(((rayjavaDisparomalo2) GetComponent(typeof(rayjavaDisparomalo2)))).enabled = false;
+		((rayjavaDisparomalo2) GetComponent(typeof(rayjavaDisparomalo2))).enabled = false;
 	}
 }

@@ -22,7 +22,7 @@ public class pause : MonoBehaviour {
 			if (GUI.Button (new Rect (0,0,160,80), ".", guiSkin)) 
 	    
 			{
-		(((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo)))).enabled = false;
+		((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = false;
 		
 		AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
 		
@@ -41,7 +41,7 @@ public class pause : MonoBehaviour {
 	    	{
 		 		AudioSource.PlayClipAtPoint(clip, new Vector3(5, 1, 2));
 		  		Time.timeScale = 1;
-				(((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+				((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = true;
 		  		isPaused = false;
 	    	}
 		

@@ -19,7 +19,7 @@ public class recargar : MonoBehaviour {
 		}
 		
 		// The empty-ammo box appears only at exactly zero.
-		if ((rayjavaDisparo.disparo) == 0)
+		if (rayjavaDisparo.disparo == 0)
 			GUI.Box (new Rect (200,50,320,80),".", guiSkin2);
 		
 		

@@ -11,11 +11,11 @@ public class sindisparar : MonoBehaviour {
 	public virtual IEnumerator Start () {
 		yield return new WaitForSeconds( 3 );
 		
-		(((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo)))).enabled = true;
+		((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = true;
 	}
 
 	public virtual void Main () {
 		
-		(((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo)))).enabled = false;
+		((rayjavaDisparo) GetComponent(typeof(rayjavaDisparo))).enabled = false;
 	}
 }
