@@ -20,23 +20,23 @@ public class revolverpantalla : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		float toques = rayjavaDisparo.disparo;
+		float disparo = rayjavaDisparo.disparo;
 		
 		// Shows a texture only for whole counts 0 to 6; any other value keeps the last texture
 		// shown.
-		if (toques == 6)
+		if (disparo == 6)
 			guiTexture.texture= numero6;
-		else if (toques == 5)
+		else if (disparo == 5)
 			guiTexture.texture= numero5;
-		else if (toques == 4)
+		else if (disparo == 4)
 			guiTexture.texture= numero4;
-		else if (toques == 3)
+		else if (disparo == 3)
 			guiTexture.texture= numero3;
-		else if (toques == 2)
+		else if (disparo == 2)
 			guiTexture.texture= numero2;
-		else if (toques == 1)
+		else if (disparo == 1)
 			guiTexture.texture= numero1;
-		else if (toques == 0)
+		else if (disparo == 0)
 			guiTexture.texture= numero0;
 	}
 
